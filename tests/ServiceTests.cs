@@ -40,8 +40,9 @@ public sealed class Site : IDisposable
         return XElement.Parse(text);
     }
 
-    public static List<string> Values(XElement rows, string field) =>
-        rows.Elements().Select(r => (string)r.Element(Ns + field)).ToList();
+    public static string Field(XElement row, string field) => (string)row.Element(Ns + field);
+
+    public static List<string> Values(XElement rows, string field) => rows.Elements().Select(r => Field(r, field)).ToList();
 
     public void Dispose() => process.Kill(true);
 }
@@ -88,4 +89,30 @@ public class ServiceTests : IClassFixture<Site>
     [Fact]
     public void AllEmployeesAreListed() =>
         Assert.Equal(new[] { "1", "2", "3", "4" }, Site.Values(site.Call("getAllEmployees"), "Id"));
+
+    [Fact]
+    public void ContentDatabaseListsEachSet()
+    {
+        Assert.Equal("ArrayOfGame", site.Call("getGames").Name.LocalName);
+        Assert.Equal("ArrayOfMusic", site.Call("getMusics").Name.LocalName);
+        Assert.Equal("ArrayOfVideo", site.Call("getVideos").Name.LocalName);
+    }
+
+    [Fact]
+    public void AddedRowsAreSavedWithKeysTheStoreGave()
+    {
+        var name = Guid.NewGuid().ToString();
+        var first = Site.Field(site.Call("AddToGames", ("Name", name), ("Genre", "Puzzle")), "GameID");
+        var second = Site.Field(site.Call("AddToGames", ("Name", name), ("Genre", "Racing")), "GameID");
+        Assert.NotEqual(first, second);
+        var games = site.Call("getGames").Elements().Where(g => Site.Field(g, "Name") == name);
+        Assert.Equal(new[] { first + " Puzzle", second + " Racing" }, games.Select(g => Site.Field(g, "GameID") + " " + Site.Field(g, "Genre")));
+
+        var music = Site.Field(site.Call("AddToMusics", ("Artist", name), ("Song", "Tune"), ("Genre", "Folk")), "MusicID");
+        var savedMusic = site.Call("getMusics").Elements().Single(m => Site.Field(m, "MusicID") == music);
+        Assert.Equal(new[] { name, "Tune", "Folk" }, new[] { "Artist", "Song", "Genre" }.Select(f => Site.Field(savedMusic, f)));
+        var video = Site.Field(site.Call("AddToVideos", ("Name", name), ("Link", "http://127.0.0.1/v")), "VideoID");
+        var savedVideo = site.Call("getVideos").Elements().Single(v => Site.Field(v, "VideoID") == video);
+        Assert.Equal(new[] { name, "http://127.0.0.1/v" }, new[] { "Name", "Link" }.Select(f => Site.Field(savedVideo, f)));
+    }
 }
