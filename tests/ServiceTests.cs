@@ -21,13 +21,13 @@ public sealed class Site : IDisposable
         var info = new ProcessStartInfo(Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../start")));
         info.Environment["PORT"] = Port;
         process = Process.Start(info)!;
-        for (var tries = 0; ; tries++)
+        for (var tries = 0; tries < 120; tries++)
         {
             try { if (http.GetAsync("getDepartments").Result.IsSuccessStatusCode) return; }
-            catch (AggregateException) when (tries < 120) { }
-            if (tries >= 120) throw new TimeoutException("the site did not start");
+            catch (AggregateException) { }
             Thread.Sleep(1000);
         }
+        throw new TimeoutException("the site did not start");
     }
 
     // Posts the form to the web method and returns its answer's root element.
